@@ -4,7 +4,7 @@ using Xunit;
 // The stand-in's state is static, so all tests stay in this one class and run one at a time.
 public class MenuTests {
 	static void Open(string scene) {
-		Application.levelToLoad = scene;
+		Application.LoadLevel(scene);
 		Program.OpenAsked();
 	}
 
