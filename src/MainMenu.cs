@@ -35,7 +35,7 @@ public class MainMenu : MonoBehaviour {
 
 	bool mainmenu;
 
-	bool optons;
+	bool optionsb;
 
 	public GUIStyle Buttonz;
 	public GUIStyle Buttonzs; 
@@ -49,7 +49,7 @@ public class MainMenu : MonoBehaviour {
 		if (ismainmenu)		
 			mainmenu = true;
 		else
-			optons = true;
+			optionsb = true;
 	}
 
 	public void OnGUI() {
@@ -73,12 +73,12 @@ public class MainMenu : MonoBehaviour {
 			if (GUI.Button(new Rect(((Screen.width - 180)/2) ,((Screen.height - 170)/2) , 300, 50), newgame, Buttonz))
 				Application.LoadLevel("load");
 			if (GUI.Button(new Rect(((Screen.width - 180)/2),((Screen.height - 61)/2) , 300, 50), options, Buttonz))
-				optons = true;
+				optionsb = true;
 			if (GUI.Button(new Rect(((Screen.width - 180)/2),((Screen.height + 50)/2), 300, 50), exit, Buttonz))
 				Application.Quit();
 		}
 
-		if (optons == true) {
+		if (optionsb == true) {
 			// While options are open the main menu is hidden; Back restores it.
 			mainmenu = false;
 			if (GUI.Button(new Rect(((Screen.width - 180)/2) ,((Screen.height - 150)/2), 200, 50), Audio, Buttonz))
@@ -86,7 +86,7 @@ public class MainMenu : MonoBehaviour {
 			if (GUI.Button(new Rect(((Screen.width - 180)/2),((Screen.height - 49)/2), 200, 50), video, Buttonz))
 				Videob = true;
 			if (GUI.Button(new Rect(((Screen.width - 180)/2),(Screen.height - 51) , 200, 50), back, Buttonz)) {
-				optons = false;
+				optionsb = false;
 				mainmenu = true;
 			}
 		}
@@ -94,7 +94,7 @@ public class MainMenu : MonoBehaviour {
 		if (Audiob == true){			
 			// Only one panel is drawn at a time: opening Audio or Video clears the options flag,
 			// and their Back sets it again.
-			optons = false;
+			optionsb = false;
 			GUI.Label (new Rect(((Screen.width - 180)/2), ((Screen.height - 200)/2), 300, 100), volume, Textz);
 			GUI.skin = Slider; 
 			// The slider's 0 to 1 range matches AudioListener.volume, which is written back on
@@ -102,12 +102,12 @@ public class MainMenu : MonoBehaviour {
 			AudioListener.volume = GUI.HorizontalSlider(new Rect(((Screen.width - 500)/2),(Screen.height/2), 500, 100), AudioListener.volume, 0, 1);			
 			if (GUI.Button(new Rect(((Screen.width - 180)/2) , (Screen.height - 51), 200, 50), back, Buttonz)) {
 				Audiob = false;
-				optons=true;
+				optionsb=true;
 			}
 		}
 
 		if (Videob == true) {
-			optons = false;			
+			optionsb = false;			
 			GUI.Label (new Rect(((Screen.width - 180)/2), ((Screen.height - 400)/2), 300, 100), quality,Textz);
 			GUILayout.BeginArea(new Rect(((Screen.width - 200)/2), ((Screen.height - 200)/2), 200, 350)) ;
 			GUILayout.BeginVertical();				
@@ -123,7 +123,7 @@ public class MainMenu : MonoBehaviour {
 
 			if (GUI.Button(new Rect(((Screen.width - 180)/2),(Screen.height - 51) , 200, 50), back, Buttonz)) {
 				Videob = false;
-				optons=true;
+				optionsb=true;
 			}
 			}
 	}
