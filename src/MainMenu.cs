@@ -29,7 +29,7 @@ public class MainMenu : MonoBehaviour {
 	bool Videob = false;
 	string quality = "Qualidade";
 	string back = "Voltar";
-	string fpskit ="Sniper Zumbi";
+	string title ="Sniper Zumbi";
 	string saythanx = "Gostou, Clique Aqui!";
 	string sub ="Inscrever-se no Youtube";
 
@@ -56,7 +56,7 @@ public class MainMenu : MonoBehaviour {
 
 		string[] names = QualitySettings.names;		
 
-		GUI.Label (new Rect(((Screen.width - 300)/2), 10, 300, 100), fpskit,Textz);
+		GUI.Label (new Rect(((Screen.width - 300)/2), 10, 300, 100), title,Textz);
 	
 		if(GUI.Button (new Rect(1, (Screen.height - 52), 270, 50),saythanx, Buttonzs))
 			Application.OpenURL("http://creator-blog.example/");
@@ -142,7 +142,7 @@ public class MainMenu : MonoBehaviour {
 			video = "Video";
 			quality = "Quality";
 			back = "Back";
-			fpskit ="Sniper Zumbi";
+			title ="Sniper Zumbi";
 			saythanx = "Say thanx, click here";
 			sub ="SUBSCRIBE on youtube";
         }
@@ -155,7 +155,7 @@ public class MainMenu : MonoBehaviour {
 			video = "Video";
 			quality = "Qualidade";
 			back = "Voltar";
-			fpskit ="Sniper Zumbi";			saythanx = "Gostou, Clique Aqui!";
+			title ="Sniper Zumbi";			saythanx = "Gostou, Clique Aqui!";
 			sub ="Increver-se no youtube";
         }
 	}
